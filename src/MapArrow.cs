@@ -1,0 +1,29 @@
+using UnityEngine;
+
+[AddComponentMenu("MiniMap/Map arrow")]
+public class MapArrow : MonoBehaviour
+{
+	private RectTransform _arrowRect;
+
+	public RectTransform ArrowRect
+	{
+		get
+		{
+			if (!_arrowRect)
+			{
+				_arrowRect = GetComponent<RectTransform>();
+				if (!_arrowRect)
+				{
+					Debug.LogError("RectTransform not found. MapArrow script must by attached to an Image.");
+				}
+			}
+			return _arrowRect;
+		}
+	}
+
+	public void rotate(Quaternion quat)
+	{
+		// Sets world rotation, not local, so parent rotation does not add to it.
+		ArrowRect.rotation = quat;
+	}
+}
