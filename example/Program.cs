@@ -118,7 +118,7 @@ public static class Program
 			{
 				seen += " not interactable";
 			}
-			if (obj.GetComponent<AudioSource>())
+			if (obj.GetComponent<AudioSource>() && obj.GetComponent<AudioSource>().enabled)
 			{
 				seen += " volume " + obj.GetComponent<AudioSource>().volume;
 			}
