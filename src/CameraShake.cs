@@ -25,19 +25,21 @@ public class CameraShake : MonoBehaviour
 
 	private void OnEnable()
 	{
+		originalPos = camTransform.localPosition;
 	}
 
 	private void Update()
 	{
 		if (shakeDuration > 0f)
 		{
-			camTransform.localPosition = camTransform.localPosition + UnityEngine.Random.insideUnitSphere * shakeAmount;
+			camTransform.localPosition = originalPos + UnityEngine.Random.insideUnitSphere * shakeAmount;
 			// A decreaseFactor of 1 makes shakeDuration count in seconds; 2 ends it twice as fast.
 			shakeDuration -= Time.deltaTime * decreaseFactor;
 		}
 		else
 		{
 			shakeDuration = 0f;
+			camTransform.localPosition = originalPos;
 		}
 	}
 }

@@ -233,8 +233,7 @@ public class MainMenuscript : MonoBehaviour
 		}
 
 		// Quality uses three separate keys, each with its own marker value (1, 2, 3). SetQuality
-		// never clears the other keys, so when several are set the last matching check wins: Low
-		// beats Medium, and Medium beats High.
+		// clears the other two, so only the chosen one is set.
 		if (PlayerPrefs.GetInt ("High") == 1) {
 			Dropdownpanel.value = 0;
 			print ("High");
@@ -497,9 +496,8 @@ public class MainMenuscript : MonoBehaviour
         SelectedColor = 6;
         if (i == 0)
         {
-            // Copies the body's material array, changes slot 0 and assigns the whole array to the
-            // hair renderer. The hair therefore gets the body's slot count.
-            mats = Teenbody[0].GetComponent<Renderer>().materials;
+            // Copies the hair's own material array, changes slot 0 and assigns it back.
+            mats = teenhair[0].GetComponent<Renderer>().materials;
             mats[0] = Tex[3];
             teenhair[0].GetComponent<Renderer>().materials = mats;
             print("BlackHair");
@@ -513,7 +511,7 @@ public class MainMenuscript : MonoBehaviour
         SelectedColor = 7;
         if (i == 0)
         {
-            mats = Teenbody[0].GetComponent<Renderer>().materials;
+            mats = teenhair[0].GetComponent<Renderer>().materials;
             mats[0] = Tex[4];
             teenhair[0].GetComponent<Renderer>().materials = mats;
             print("BrownHair");
@@ -527,7 +525,7 @@ public class MainMenuscript : MonoBehaviour
         SelectedColor = 8;
         if (i == 0)
         {
-            mats = Teenbody[0].GetComponent<Renderer>().materials;
+            mats = teenhair[0].GetComponent<Renderer>().materials;
             mats[0] = Tex[5];
             teenhair[0].GetComponent<Renderer>().materials = mats;
             print("GreyHair");
@@ -542,6 +540,9 @@ public class MainMenuscript : MonoBehaviour
     {
 
         SoundController.Static.playSoundFromName("Click");
+		PlayerPrefs.SetInt ("High",0);
+		PlayerPrefs.SetInt ("Medium",0);
+		PlayerPrefs.SetInt ("Low",0);
 
 		if (Dropdownpanel.value == 0) {
 

@@ -92,6 +92,10 @@ namespace UnityEngine
 		{
 			script.awake = true;
 			Call(script, "Awake");
+			if (Runs(script))
+			{
+				Call(script, "OnEnable");
+			}
 		}
 
 		internal static MethodInfo Method(object target, string name)
@@ -123,7 +127,7 @@ namespace UnityEngine
 		}
 
 		/// <summary>
-		/// Awake and Start where due, for the scripts of active objects.
+		/// Awake (then OnEnable) and Start where due, for the scripts of active objects.
 		/// </summary>
 		static MonoBehaviour[] Starts()
 		{

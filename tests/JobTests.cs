@@ -67,6 +67,9 @@ public class JobTests
 		Assert.Contains("[quality] 1", Game.Start("set Dropdownpanel 1", "click SetQuality"));
 		Game.Restart();
 		Assert.Equal(1, Game.Get<Dropdown>("Dropdownpanel").value);
+		Game.Play("set Dropdownpanel 2", "click SetQuality", "set Dropdownpanel 0", "click SetQuality");
+		Game.Restart();
+		Assert.Equal(0, Game.Get<Dropdown>("Dropdownpanel").value);
 	}
 
 	[Fact]
@@ -87,7 +90,7 @@ public class JobTests
 		Assert.Equal("Tex11", body[0].name);
 		Assert.Equal("Tex1", body[4].name);
 		Material[] hair = Game.Get<Renderer>("teenhair0").materials;
-		Assert.Equal(5, hair.Length);
+		Assert.Single(hair);
 		Assert.Equal("Tex4", hair[0].name);
 
 		Game.Play("click play", "click level02", "wait 3.1");
@@ -262,12 +265,13 @@ public class JobTests
 	[Fact]
 	public void TheCameraShakesForItsDurationAndTurnsWithThePointer()
 	{
-		Game.Start("click play", "click level02", "wait 3.1", "wait 1.1");
+		Game.Start("click play", "click level02", "wait 3.1");
 		Transform camera = Game.Get<Transform>("CameraShake");
 		Assert.True(Host.Moved(camera));
-		Vector3 shaken = camera.position;
+		Game.Play("wait 1.1");
+		Assert.False(Host.Moved(camera));
 		Game.Play("drag 10 0");
-		Assert.Equal(shaken.ToString(), camera.position.ToString());
+		Assert.False(Host.Moved(camera));
 		Assert.Equal(150f, camera.localEulerAngles.y, 1);
 		Game.Play("drag 0 10");
 		Assert.Equal(300f, camera.localEulerAngles.x, 1);
