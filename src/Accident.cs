@@ -7,7 +7,7 @@ public class Accident : MonoBehaviour
 	private void Update()
 	{
 		// Drives along its local back direction each frame until a collision zeroes speed.
-		base.transform.Translate(-Vector3.forward * Time.deltaTime * speed);
+		transform.Translate(-Vector3.forward * Time.deltaTime * speed);
 	}
 
 	private void OnCollisionEnter(Collision Col)

@@ -7,7 +7,7 @@ public class Dogscript : MonoBehaviour
 	private void Update()
 	{
 		// Runs along local -X until hitting the Player stops it.
-		base.transform.Translate(-Vector3.right * Time.deltaTime * speed);
+		transform.Translate(-Vector3.right * Time.deltaTime * speed);
 	}
 
 	private void OnCollisionEnter(Collision Col)

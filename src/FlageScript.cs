@@ -13,8 +13,8 @@ public class FlageScript : MonoBehaviour
 
 	private void Update()
 	{
-		float num = Time.time * scrollSpeed;
+		float offset = Time.time * scrollSpeed;
 		// Accessing material makes a per-renderer copy, so other flags stay unaffected.
-		rend1.material.SetTextureOffset("_MainTex", new Vector3(num, 0f));
+		rend1.material.SetTextureOffset("_MainTex", new Vector3(offset, 0f));
 	}
 }

@@ -24,12 +24,12 @@ public class InnerMap : MonoBehaviour
 	/// </summary>
 	public float getMapRadius()
 	{
-		Vector3[] array = new Vector3[4];
-		InnerMapRect.GetLocalCorners(array);
-		if (Mathf.Abs(array[0].x) < Mathf.Abs(array[0].y))
+		Vector3[] corners = new Vector3[4];
+		InnerMapRect.GetLocalCorners(corners);
+		if (Mathf.Abs(corners[0].x) < Mathf.Abs(corners[0].y))
 		{
-			return Mathf.Abs(array[0].x);
+			return Mathf.Abs(corners[0].x);
 		}
-		return Mathf.Abs(array[0].y);
+		return Mathf.Abs(corners[0].y);
 	}
 }

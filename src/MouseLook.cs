@@ -15,7 +15,7 @@ public class MouseLook : MonoBehaviour
 	private void Start()
 	{
 		// Stops physics from rotating the body so only mouse input turns it.
-		if ((bool)GetComponent<Rigidbody>())
+		if (GetComponent<Rigidbody>())
 		{
 			GetComponent<Rigidbody>().freezeRotation = true;
 		}
@@ -25,13 +25,13 @@ public class MouseLook : MonoBehaviour
 	{
 		if (axes == RotationAxes.MouseXAndY)
 		{
-			float num = transform.localEulerAngles.y + Input.GetAxis("Mouse X") * sensitivityX;
+			float rotationX = transform.localEulerAngles.y + Input.GetAxis("Mouse X") * sensitivityX;
 			// Pitch is kept in its own field and clamped, since read-back euler angles wrap at
 			// 360.
 			rotationY += Input.GetAxis("Mouse Y") * sensitivityY;
 			rotationY = Mathf.Clamp(rotationY, minimumY, maximumY);
 			// Negative because a positive X rotation pitches down.
-			transform.localEulerAngles = new Vector3(-rotationY, num, 0f);
+			transform.localEulerAngles = new Vector3(-rotationY, rotationX, 0f);
 		}
 		else if (axes == RotationAxes.MouseX)
 		{
