@@ -103,7 +103,7 @@ public static class Scenes
 
 	static T Script<T>(string fields = "", params Type[] components) where T : MonoBehaviour
 	{
-		T script = (T)new GameObject(typeof(T).Name, components.Append(typeof(T)).ToArray()).GetComponent(typeof(T));
+		T script = new GameObject(typeof(T).Name, components.Append(typeof(T)).ToArray()).GetComponent<T>();
 		Fill(script, fields);
 		return script;
 	}

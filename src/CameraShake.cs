@@ -19,7 +19,7 @@ public class CameraShake : MonoBehaviour
 		// Defaults to this object's own transform.
 		if (camTransform == null)
 		{
-			camTransform = GetComponent(typeof(Transform)) as Transform;
+			camTransform = GetComponent<Transform>();
 		}
 	}
 

@@ -126,11 +126,6 @@ namespace UnityEngine
 			get { return gameObject.tag; }
 		}
 
-		public Component GetComponent(Type type)
-		{
-			return gameObject.GetComponent(type);
-		}
-
 		public T GetComponent<T>() where T : Component
 		{
 			return gameObject.GetComponent<T>();
