@@ -30,15 +30,8 @@ public class Timer : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 
-		// The label shows the remaining countdown timerr; minutes and seconds are computed but
-		// unused.
+		// The label shows the remaining countdown timerr.
 		if (!timestart) {
-
-			float t = Time.time - starttimer1;
-
-			string minutes =  ((int) t / 60).ToString ();
-			
-			string seconds = (t % 60f).ToString ("f2");
 
 			timertext.text =  timerr.ToString("f2");
         
