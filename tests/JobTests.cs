@@ -4,7 +4,7 @@ using UnityEngine.UI;
 using Xunit;
 
 /// <summary>
-/// One test a job of ../shared/JOBS.md, played through the example's scenes.
+/// One test for each thing a player does, played through the example's scenes.
 /// </summary>
 public class JobTests
 {

@@ -4,7 +4,7 @@ using UnityEngine.UI;
 using Xunit;
 
 /// <summary>
-/// The rules, branches and error paths that the jobs rest on.
+/// The rules, branches and error paths that the player's actions rest on.
 /// </summary>
 public class RuleTests
 {
