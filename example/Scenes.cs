@@ -73,6 +73,7 @@ public static class Scenes
 		Script<RopeHold>();
 		GameObject camera = new GameObject("CameraShake", typeof(CameraShake), typeof(MouseLook), typeof(SepiaToneEffect), typeof(TwirlEffect), typeof(VortexEffect));
 		camera.GetComponent<CameraShake>().shakeDuration = 1f;
+		camera.transform.position = new Vector3(0f, 2f, -5f);
 		foreach (ImageEffectBase effect in new ImageEffectBase[] { camera.GetComponent<SepiaToneEffect>(), camera.GetComponent<TwirlEffect>(), camera.GetComponent<VortexEffect>() })
 		{
 			effect.shader = Shader.Find(effect.GetType().Name);

@@ -74,10 +74,6 @@ namespace UnityEngine
 			Component component = (Component)Activator.CreateInstance(type);
 			component.gameObject = this;
 			components.Add(component);
-			if (active && component is MonoBehaviour)
-			{
-				Host.Wake((MonoBehaviour)component);
-			}
 			return component;
 		}
 
