@@ -77,11 +77,6 @@ namespace UnityEngine
 			return component;
 		}
 
-		public T AddComponent<T>() where T : Component
-		{
-			return (T)AddComponent(typeof(T));
-		}
-
 		public Component GetComponent(Type type)
 		{
 			return components.FirstOrDefault(c => type.IsInstanceOfType(c));
