@@ -13,15 +13,12 @@ public class Timer : MonoBehaviour {
 
 	public static bool timestart = false;
 
-	private float starttimer1;
-
 
 	// Use this for initialization
 	void Start () {
         
 		Completeparticle.SetActive (false);
 		Time.timeScale = 1;
-		starttimer1 = Time.time;
 		timestart = false;
         
 
